@@ -9,7 +9,6 @@ namespace BackgroundTask
 
         public async void Run(IBackgroundTaskInstance taskInstance)
         {
-            _ = BackgroundWorkCost.CurrentBackgroundWorkCost;
             _deferral = taskInstance.GetDeferral();
 
             try

@@ -9,7 +9,6 @@ namespace BackgroundTask
 
         public async void Run(IBackgroundTaskInstance taskInstance)
         {
-            _ = BackgroundWorkCost.CurrentBackgroundWorkCost;
             // Must come before the first await. Run is async void, so without a deferral the
             // system would end the task when Run first returns.
             _deferral = taskInstance.GetDeferral();

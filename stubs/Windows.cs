@@ -22,16 +22,4 @@ namespace Windows.ApplicationModel.Background
     {
         public void Complete() => TrySetResult();
     }
-
-    public enum BackgroundWorkCostValue
-    {
-        Low,
-        Medium,
-        High
-    }
-
-    public static class BackgroundWorkCost
-    {
-        public static BackgroundWorkCostValue CurrentBackgroundWorkCost => BackgroundWorkCostValue.Low;
-    }
 }
